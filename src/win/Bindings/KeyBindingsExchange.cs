@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace WingMan.Bindings
+{
+    public class KeyBindingsExchange
+    {
+        public List<KeyBindingExchange> ExchangeBindings { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace WingMan.Communication
+{
+    public enum MqttCommunicationType
+    {
+        Server,
+        Client
+    }
+}

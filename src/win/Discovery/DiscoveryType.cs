@@ -1,0 +1,8 @@
+namespace WingMan.Discovery
+{
+    public enum DiscoveryType
+    {
+        Upnp,
+        Pmp
+    }
+}
