@@ -77,7 +77,7 @@ namespace MQTTnet.Server
                     return;
                 }
 
-                await Task.Factory.StartNew(() => Serve(client), TaskCreationOptions.LongRunning);
+                _ = Task.Factory.StartNew(() => Serve(client), TaskCreationOptions.LongRunning);
             }
         }
 
