@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -8,7 +9,8 @@ namespace WingMan.Bindings
 {
     /// <summary>
     ///     Sends the nick and the names of the local bindings to the other peers every few seconds while
-    ///     hosting or connected, and raises an event for each such exchange received from another peer.
+    ///     hosting or connected, and raises an event for each exchange received from another peer that differs
+    ///     from the one before it, so that the form's lists are not reset every few seconds.
     /// </summary>
     public class KeyBindingsSynchronizer
     {
@@ -32,6 +34,7 @@ namespace WingMan.Bindings
         private MqttCommunication MqttCommunication { get; }
         private TaskScheduler TaskScheduler { get; }
         private CancellationToken CancellationToken { get; }
+        private Dictionary<string, string> ReceivedBindings { get; } = new Dictionary<string, string>();
 
         public event EventHandler<KeyBindingsSynchronizerEventArgs> OnMouseKeyBindingsSynchronized;
 
@@ -51,6 +54,11 @@ namespace WingMan.Bindings
         {
             if (e.Topic != Topic || e.Nick == MqttCommunication.Nick)
                 return;
+
+            if (ReceivedBindings.TryGetValue(e.Nick, out var received) && received == e.Message)
+                return;
+
+            ReceivedBindings[e.Nick] = e.Message;
 
             var exchange = new KeyBindingExchange
             {
