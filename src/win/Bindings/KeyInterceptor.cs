@@ -50,7 +50,7 @@ namespace WingMan.Bindings
                 return;
 
             var matches = RemoteKeyBindings.Bindings
-                .Where(binding => binding.Keys.Count == KeyCombo.Count && binding.Keys.All(KeyCombo.Contains))
+                .Where(binding => new HashSet<string>(binding.Keys).SetEquals(KeyCombo))
                 .ToList();
 
             foreach (var binding in matches)
