@@ -651,7 +651,7 @@ namespace WingMan
             MouseKeyApplicationHook.KeyDown += RemoteKeyHookOnKeyDown;
         }
 
-        private void RemoteBindingsUnbindButtonClicked(object sender, EventArgs e)
+        private async void RemoteBindingsUnbindButtonClicked(object sender, EventArgs e)
         {
             var name = (string) RemoteBindingsListBox.SelectedItem;
 
@@ -673,6 +673,8 @@ namespace WingMan
             RemoteKeyBindings.Bindings.Remove(binding);
 
             RemoteBindingsBindToBox.Text = string.Empty;
+
+            await SaveRemoteMouseKeyBindings();
         }
 
         private void RemoteKeyHookOnKeyDown(object sender, KeyEventArgs e)

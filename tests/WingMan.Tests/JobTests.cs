@@ -203,6 +203,7 @@ namespace WingMan.Tests
                 peers.WaitFor(() => File.ReadAllText("RemoteKeyBindings.xml").Contains("<Name>Jump</Name>"));
                 peers.Click(host, "button2");
                 peers.Run(() => Assert.Equal(string.Empty, boundTo.Text));
+                peers.WaitFor(() => File.ReadAllText("RemoteKeyBindings.xml").Contains("<Name>Jump</Name>") == false);
             }
         }
 
