@@ -781,9 +781,9 @@ namespace WingMan
         {
             if (e.Button == MouseButtons.Left)
             {
-                var difference = TabControlClickStartPosition.X - e.X;
+                var difference = Math.Abs(TabControlClickStartPosition.X - e.X);
                 var xBelowOffset = difference <= TabControlDetachPixelOffset;
-                difference = TabControlClickStartPosition.Y - e.Y;
+                difference = Math.Abs(TabControlClickStartPosition.Y - e.Y);
                 var yBelowOffset = difference <= TabControlDetachPixelOffset;
                 if (xBelowOffset && yBelowOffset)
                     return;
