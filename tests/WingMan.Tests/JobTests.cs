@@ -248,5 +248,32 @@ namespace WingMan.Tests
                                     peers.Find<TextBox>(next, "Address").AutoCompleteCustomSource.Contains("127.0.0.1"));
             }
         }
+
+        [Fact]
+        public void ATabDraggedAwayOpensInAWindowOfItsOwnAndComesBackWhenItCloses()
+        {
+            using (var peers = new Peers())
+            {
+                var form = peers.Start();
+                var tabs = peers.Find<TabControl>(form, "tabControl1");
+
+                foreach (var (page, dx, dy) in new[] { ("tabPage3", 60, 0), ("tabPage2", 0, 60) }) // Chat right, Bindings down
+                {
+                    var from = peers.Run(() =>
+                    {
+                        var index = tabs.TabPages.IndexOfKey(page);
+                        tabs.SelectedIndex = index;
+                        var rectangle = tabs.GetTabRect(index);
+                        return tabs.PointToScreen(new Point(rectangle.X + rectangle.Width / 2, rectangle.Y + 5));
+                    });
+                    peers.Drag(from, dx, dy);
+                    peers.WaitFor(() => tabs.TabPages.ContainsKey(page) == false);
+
+                    peers.Run(() => Application.OpenForms.Cast<Form>().Last(open => open.Text == form.Text).Close());
+
+                    peers.WaitFor(() => tabs.TabPages.ContainsKey(page));
+                }
+            }
+        }
     }
 }

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -96,6 +98,18 @@ namespace WingMan.Tests
                 foreach (var key in Enumerable.Reverse(keys))
                     Send(WmKeyUp, key);
             });
+        }
+
+        /// <summary>
+        ///     Drags the pointer with the left button held, from a point of the screen by dx and dy, as a user does.
+        /// </summary>
+        public void Drag(Point from, int dx, int dy)
+        {
+            var steps = string.Concat(Enumerable.Range(1, 5).Select(step =>
+                $" mousemove {from.X + step * dx / 5} {from.Y + step * dy / 5} sleep 0.2"));
+            using (var xdotool = Process.Start("xdotool",
+                       $"mousemove {from.X} {from.Y} sleep 0.3 mousedown 1 sleep 0.2{steps} mouseup 1"))
+                xdotool.WaitForExit();
         }
 
         public T Run<T>(Func<T> func)
