@@ -22,7 +22,7 @@ namespace WingMan
             this.groupBox3 = new System.Windows.Forms.GroupBox();
             this.LocalBindingsCheckedListBox = new System.Windows.Forms.CheckedListBox();
             this.button3 = new System.Windows.Forms.Button();
-            this.HelmAddButton = new System.Windows.Forms.Button();
+            this.LocalAddBindingButton = new System.Windows.Forms.Button();
             this.label2 = new System.Windows.Forms.Label();
             this.LocalNameTextBox = new System.Windows.Forms.TextBox();
             this.groupBox4 = new System.Windows.Forms.GroupBox();
@@ -183,7 +183,7 @@ namespace WingMan
             // 
             this.groupBox3.Controls.Add(this.LocalBindingsCheckedListBox);
             this.groupBox3.Controls.Add(this.button3);
-            this.groupBox3.Controls.Add(this.HelmAddButton);
+            this.groupBox3.Controls.Add(this.LocalAddBindingButton);
             this.groupBox3.Controls.Add(this.label2);
             this.groupBox3.Controls.Add(this.LocalNameTextBox);
             this.groupBox3.Location = new System.Drawing.Point(272, 8);
@@ -214,16 +214,16 @@ namespace WingMan
             this.button3.UseVisualStyleBackColor = true;
             this.button3.Click += new System.EventHandler(this.LocalBindingsRemoveButtonClick);
             // 
-            // HelmAddButton
+            // LocalAddBindingButton
             // 
-            this.HelmAddButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.HelmAddButton.Location = new System.Drawing.Point(88, 288);
-            this.HelmAddButton.Name = "HelmAddButton";
-            this.HelmAddButton.Size = new System.Drawing.Size(75, 23);
-            this.HelmAddButton.TabIndex = 5;
-            this.HelmAddButton.Text = "Add";
-            this.HelmAddButton.UseVisualStyleBackColor = true;
-            this.HelmAddButton.Click += new System.EventHandler(this.LocalAddBindingButtonClick);
+            this.LocalAddBindingButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.LocalAddBindingButton.Location = new System.Drawing.Point(88, 288);
+            this.LocalAddBindingButton.Name = "LocalAddBindingButton";
+            this.LocalAddBindingButton.Size = new System.Drawing.Size(75, 23);
+            this.LocalAddBindingButton.TabIndex = 5;
+            this.LocalAddBindingButton.Text = "Add";
+            this.LocalAddBindingButton.UseVisualStyleBackColor = true;
+            this.LocalAddBindingButton.Click += new System.EventHandler(this.LocalAddBindingButtonClick);
             // 
             // label2
             // 
@@ -544,7 +544,7 @@ namespace WingMan
         private System.Windows.Forms.Button button2;
         private System.Windows.Forms.Button button1;
         private System.Windows.Forms.Button button3;
-        private System.Windows.Forms.Button HelmAddButton;
+        private System.Windows.Forms.Button LocalAddBindingButton;
         private System.Windows.Forms.Button button5;
         private System.Windows.Forms.GroupBox groupBox4;
         private System.Windows.Forms.Button HostButton;

@@ -22,7 +22,7 @@ namespace WingMan.Tests
             peers.WaitFor(() => host.MqttCommunication.Running);
             var client = peers.Join("ConnectButton", "B");
             peers.Run(() => peers.Find<TextBox>(client, "LocalNameTextBox").Text = "Jump");
-            peers.Bind(client, "HelmAddButton", Keys.Space);
+            peers.Bind(client, "LocalAddBindingButton", Keys.Space);
             peers.WaitFor(() => peers.Find<ListBox>(host, "RemoteBindingsListBox").Items.Contains("Jump"));
 
             return (host, client);
@@ -145,11 +145,11 @@ namespace WingMan.Tests
             {
                 var form = peers.Start();
                 var name = peers.Find<TextBox>(form, "LocalNameTextBox");
-                peers.Click(form, "HelmAddButton");
+                peers.Click(form, "LocalAddBindingButton");
                 peers.Run(() => Assert.Equal(Color.LightPink, name.BackColor));
 
                 peers.Run(() => name.Text = "Jump");
-                peers.Bind(form, "HelmAddButton", Keys.ControlKey, Keys.F5);
+                peers.Bind(form, "LocalAddBindingButton", Keys.ControlKey, Keys.F5);
                 var list = peers.Find<CheckedListBox>(form, "LocalBindingsCheckedListBox");
                 peers.Run(() =>
                 {
@@ -157,7 +157,7 @@ namespace WingMan.Tests
                     Assert.True(list.GetItemChecked(0));
                     name.Text = "Jump";
                 });
-                peers.Click(form, "HelmAddButton");
+                peers.Click(form, "LocalAddBindingButton");
                 peers.Run(() => Assert.Equal(Color.LightPink, list.BackColor));
 
                 peers.Run(() => list.SetItemChecked(0, false));
