@@ -84,7 +84,7 @@ namespace WingMan
             this.RemoteBindingsComboBox.Name = "RemoteBindingsComboBox";
             this.RemoteBindingsComboBox.Size = new System.Drawing.Size(232, 21);
             this.RemoteBindingsComboBox.TabIndex = 5;
-            this.RemoteBindingsComboBox.SelectionChangeCommitted += new System.EventHandler(this.RemoteBindingsComboBoxSelectionChangeCompleted);
+            this.RemoteBindingsComboBox.SelectionChangeCommitted += new System.EventHandler(this.RemoteBindingsComboBoxSelectionChangeCommitted);
             // 
             // button2
             // 

@@ -619,7 +619,7 @@ namespace WingMan
             LobbySayTextBox.Text = string.Empty;
         }
 
-        private void RemoteBindingsComboBoxSelectionChangeCompleted(object sender, EventArgs e)
+        private void RemoteBindingsComboBoxSelectionChangeCommitted(object sender, EventArgs e)
         {
             UpdateRemoteBindingsListBox();
         }
