@@ -138,18 +138,16 @@ namespace WingMan
 
         private void LocalCheckedListBoxBindingSourceOnListChanged(object sender, ListChangedEventArgs e)
         {
-            const bool checkedState = true;
             LocalBindingsCheckedListBox.ItemCheck -= LocalBindingsCheckedListBoxItemCheck;
 
-            for (var bindings = 0; bindings < LocalKeyBindings.Bindings.Count; bindings++)
+            for (var index = 0; index < LocalKeyBindings.Bindings.Count; index++)
             {
-                var keyBinding = LocalKeyBindings.Bindings[bindings];
-                var enabled = keyBinding.Enabled;
+                var keyBinding = LocalKeyBindings.Bindings[index];
 
-                if (enabled == checkedState)
-                    LocalBindingsCheckedListBox.SetItemCheckState(bindings, CheckState.Checked);
+                if (keyBinding.Enabled)
+                    LocalBindingsCheckedListBox.SetItemCheckState(index, CheckState.Checked);
                 else
-                    LocalBindingsCheckedListBox.SetItemCheckState(bindings, CheckState.Unchecked);
+                    LocalBindingsCheckedListBox.SetItemCheckState(index, CheckState.Unchecked);
             }
 
             LocalBindingsCheckedListBox.ItemCheck += LocalBindingsCheckedListBoxItemCheck;
