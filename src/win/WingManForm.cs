@@ -284,8 +284,7 @@ namespace WingMan
 
             var items = KeyBindingsExchange.ExchangeBindings
                 .Where(binding => binding.Nick == selectedExchange.Nick)
-                .SelectMany(binding => binding.KeyBindings.Select(keyBinding => keyBinding))
-                .Select(binding => (object) binding)
+                .SelectMany(binding => binding.KeyBindings)
                 .ToArray();
 
             if (items.Length == 0)
