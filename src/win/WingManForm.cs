@@ -707,22 +707,22 @@ namespace WingMan
         {
             RemoteBindingsBindToBox.Text = "";
 
-            var bindings = (string) RemoteBindingsListBox.SelectedItem;
+            var name = (string) RemoteBindingsListBox.SelectedItem;
 
-            if (string.IsNullOrEmpty(bindings))
+            if (string.IsNullOrEmpty(name))
                 return;
 
-            var exchange = RemoteBindingsComboBox.Text;
+            var nick = RemoteBindingsComboBox.Text;
 
-            if (string.IsNullOrEmpty(exchange))
+            if (string.IsNullOrEmpty(nick))
                 return;
 
             foreach (var binding in RemoteKeyBindings.Bindings)
             {
-                if (string.Equals(binding.Nick, exchange) == false)
+                if (string.Equals(binding.Nick, nick) == false)
                     continue;
 
-                if (string.Equals(binding.Name, bindings) == false)
+                if (string.Equals(binding.Name, name) == false)
                     continue;
 
                 RemoteBindingsBindToBox.Text = string.Join(" + ", binding.Keys);
